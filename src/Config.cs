@@ -4,7 +4,7 @@ namespace RibbonDemo
     {
         public static  string sysname   = "示例工具箱";
 
-        public static  string homeurl   = "http://tool.example";
+        public static  string homeurl   = System.Environment.GetEnvironmentVariable("TOOLBOX_HOMEURL") ?? "http://tool.example";
 
         public static int vercode       =  10;
 
@@ -13,10 +13,10 @@ namespace RibbonDemo
         //登录认证的cookie名
         public static  string cookiename   = "c6f25a06ac5909ac489f27db8511da51";
 
-        public static string upgrade = "http://tool.example/release/client_windows/config.json";
+        public static string upgrade = System.Environment.GetEnvironmentVariable("TOOLBOX_UPGRADE") ?? "http://tool.example/release/client_windows/config.json";
 
-        public static string author_weixin = "http://www.example/public/common/images/contact_weixin.png";
-        public static string author_qq = "http://www.example/public/common/images/contact_qq.jpg";
+        public static string author_weixin = System.Environment.GetEnvironmentVariable("TOOLBOX_AUTHOR_WEIXIN") ?? "http://www.example/public/common/images/contact_weixin.png";
+        public static string author_qq = System.Environment.GetEnvironmentVariable("TOOLBOX_AUTHOR_QQ") ?? "http://www.example/public/common/images/contact_qq.jpg";
         public static string gongzhonghao = "http://www.example/public/common/images/official_account.jpg";
 
         public static string baidu_fanyi_appId = "";
@@ -30,7 +30,7 @@ namespace RibbonDemo
         public static string installfolder = "";
 
         //websocket服务
-        public static string websocketserver = "ws://wsocket.example:7272";
+        public static string websocketserver = System.Environment.GetEnvironmentVariable("TOOLBOX_WEBSOCKETSERVER") ?? "ws://wsocket.example:7272";
 
         //鉴权
         public static int schoolid = 2;

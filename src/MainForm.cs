@@ -222,7 +222,7 @@ namespace RibbonDemo
                 return;
             }
 			
-            fvoicetengx  f_backclass = new fvoicetengx();
+            fvoice  f_backclass = new fvoice();
             f_backclass.ShowDialog();
 		}
 		
