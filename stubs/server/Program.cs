@@ -26,8 +26,8 @@ namespace ToolboxServer
         public string Secret = "YOUR_API_SECRET";
         public double StartBalance = 10;
         public double Price = 1;
-        public readonly string AppId;
-        public readonly string ApiKey;
+        public string AppId;
+        public string ApiKey;
 
         private readonly HttpServer http;
         private readonly Dictionary<string, double> balances = new Dictionary<string, double>();
@@ -252,7 +252,8 @@ namespace ToolboxServer
         }
     }
 
-    /// <summary>WeChat login room: answers each login request as if its QR code had been scanned.</summary>
+    /// <summary>WeChat login room: answers each login request as if its QR code had been scanned;
+    /// like a room, it sends the answer to every client in it.</summary>
     public class LoginRoom : WebSocketBehavior
     {
         protected override void OnMessage(MessageEventArgs e)
@@ -273,13 +274,7 @@ namespace ToolboxServer
             ok["wxnickname"] = "微信用户" + hash.Substring(0, 4);
             ok["wxopenid"] = "o" + hash.Substring(10, 20);
             ok["wxheadimgurl"] = "http://" + Context.Host + "/public/images/" + ok["wxopenid"] + ".png";
-            new System.Threading.Timer(_ =>
-            {
-                if (State == WebSocketState.Open)
-                {
-                    Send(ok.ToString(Formatting.None));
-                }
-            }, null, 2000, System.Threading.Timeout.Infinite);
+            System.Threading.Tasks.Task.Delay(2000).ContinueWith(_ => Sessions.Broadcast(ok.ToString(Formatting.None)));
         }
     }
 
