@@ -282,7 +282,9 @@ namespace ToolboxServer
     public class Asr : WebSocketBehavior
     {
         public Server Server;
-        private readonly MemoryStream audio = new MemoryStream();
+        //the audio of the second being received
+        private readonly byte[] second = new byte[32000];
+        private int filled = 0;
         private int seconds = 0;
 
         protected override void OnOpen()
@@ -318,14 +320,21 @@ namespace ToolboxServer
                 Context.WebSocket.Close();
                 return;
             }
-            audio.Write(e.RawData, 0, e.RawData.Length);
-            byte[] pcm = audio.ToArray();
-            while (pcm.Length >= (seconds + 1) * 32000)
+            for (int offset = 0; offset < e.RawData.Length; )
             {
-                int peak = 0;
-                for (int i = seconds * 32000; i < (seconds + 1) * 32000; i += 2)
+                int n = Math.Min(second.Length - filled, e.RawData.Length - offset);
+                Buffer.BlockCopy(e.RawData, offset, second, filled, n);
+                filled += n;
+                offset += n;
+                if (filled < second.Length)
                 {
-                    peak = Math.Max(peak, Math.Abs((int)BitConverter.ToInt16(pcm, i)));
+                    continue;
+                }
+                filled = 0;
+                int peak = 0;
+                for (int i = 0; i < second.Length; i += 2)
+                {
+                    peak = Math.Max(peak, Math.Abs((int)BitConverter.ToInt16(second, i)));
                 }
                 seconds++;
                 JArray ws = new JArray();
