@@ -38,6 +38,7 @@ namespace ToolboxServer
             AppId = Md5("appid" + port).Substring(0, 8);
             ApiKey = Md5("apikey" + port);
             http = new HttpServer(IPAddress.Loopback, port);
+            http.KeepClean = false; // no protocol pings: the services this stands in for send none
             http.OnGet += (s, e) => Answer(e, Get(e.Request));
             http.OnPost += (s, e) => Answer(e, Post(e.Request));
             http.AddWebSocketService<LoginRoom>("/");
