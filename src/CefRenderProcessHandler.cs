@@ -69,7 +69,7 @@ namespace RibbonDemo
                         else if (arg.IsDouble) //js中的number 类型
 
                         {
-                            args[i] = arg.GetIntValue();
+                            args[i] = arg.GetDoubleValue();
 
                         }
 

@@ -559,7 +559,9 @@ namespace RibbonDemo
                 {
                     Image img = System.Drawing.Image.FromFile(UserObject.wxfacepic_temp);
                     Image resizeimg = new Bitmap(img, new Size(32, 32));
+                    Image oldimg = ribbonButton1.Image;
                     ribbonButton1.Image = resizeimg;
+                    if (oldimg != null) oldimg.Dispose();
                     img.Dispose();
                 }
                 ribbonButton1.Text = UserObject.realname;

@@ -45,6 +45,7 @@ namespace RibbonDemo
             }
             catch (Exception Exp)
             {
+                retclient.Dispose();
                 MessageBox.Show("系统错误" + Exp.Message);
                 return;
             }

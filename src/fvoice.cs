@@ -50,7 +50,18 @@ namespace RibbonDemo
             string token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             string api_url = Config.homeurl + "/winapi/voiceapi/getparams?username=" + UserObject.username + "&token=" + token;
             System.Net.WebClient retclient = new WebClient();
-            Byte[] retdata = retclient.DownloadData(api_url);
+            Byte[] retdata;
+            try
+            {
+                retdata = retclient.DownloadData(api_url);
+            }
+            catch (Exception Exp)
+            {
+                retclient.Dispose();
+                MessageBox.Show(Exp.Message);
+                this.Close();
+                return;
+            }
             var retstr = System.Text.Encoding.ASCII.GetString(retdata);
             retclient.Dispose();
 
@@ -130,14 +141,17 @@ namespace RibbonDemo
         private void _timer_voice_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
             //向websocket发送录音内容
-            if (recorder.waveBuffer.Length >= data_seek + data_size)
+            lock (data_content)
             {
-                Buffer.BlockCopy(recorder.waveBuffer, data_seek, data_content, 0, data_size);
-                data_seek = data_seek + data_size;
-
-                if ((wsocket_voice != null) && (wsocket_voice.ReadyState == WebSocketState.Open))
+                if (recorder.waveBuffer.Length >= data_seek + data_size)
                 {
-                    wsocket_voice.Send(data_content);
+                    Buffer.BlockCopy(recorder.waveBuffer, data_seek, data_content, 0, data_size);
+                    data_seek = data_seek + data_size;
+
+                    if ((wsocket_voice != null) && (wsocket_voice.ReadyState == WebSocketState.Open))
+                    {
+                        wsocket_voice.Send(data_content);
+                    }
                 }
             }
         }
@@ -298,12 +312,21 @@ namespace RibbonDemo
             if (recorder != null)
             {
                 recorder.StopRec();
+                //发送剩余的录音内容
+                while (recorder.waveBuffer.Length >= data_seek + data_size)
+                {
+                    _timer_voice_Elapsed(null, null);
+                }
                 recorder = null;
             }
 
             if ((wsocket_voice != null) && (wsocket_voice.ReadyState == WebSocketState.Open))
             {
                 wsocket_voice.Send("{\"end\": true}");
+                //等待服务端返回最后的识别结果并断开
+                DateTime ExitTime = DateTime.Now.AddSeconds(10);
+                while (wsocket_voice.ReadyState == WebSocketState.Open && ExitTime > DateTime.Now)
+                    Application.DoEvents();
                 wsocket_voice.Close();
                 wsocket_voice = null;
             }
@@ -340,7 +363,7 @@ namespace RibbonDemo
                 }
                 catch (Exception ex)
                 {
-                    Console.WriteLine(ex.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
         }

@@ -169,16 +169,19 @@ namespace RibbonDemo
                 this.Invoke(interfaceUpdateHandle_waiting, new object[] { oversizestop });
                 return;
             }
-            if (recorder != null) { 
-                if (recorder.waveBuffer.Length >= data_seek + data_size)
-                {
-                    Buffer.BlockCopy(recorder.waveBuffer, data_seek, data_content, 0, data_size);
-                    data_seek += data_size;
-                    data_total += data_size;
-                    if (wsocket_voice != null && wsocket_voice.ReadyState == WebSocketState.Open)
+            lock (data_content)
+            {
+                if (recorder != null) { 
+                    if (recorder.waveBuffer.Length >= data_seek + data_size)
                     {
-                        wsocket_voice.Send(data_content);
-                        DebugHelper.outputmsg("发送数据帧, " + data_content.Length + "\r\n", "D:\\test\\fvoicebaidu.txt");
+                        Buffer.BlockCopy(recorder.waveBuffer, data_seek, data_content, 0, data_size);
+                        data_seek += data_size;
+                        data_total += data_size;
+                        if (wsocket_voice != null && wsocket_voice.ReadyState == WebSocketState.Open)
+                        {
+                            wsocket_voice.Send(data_content);
+                            DebugHelper.outputmsg("发送数据帧, " + data_content.Length + "\r\n", "D:\\test\\fvoicebaidu.txt");
+                        }
                     }
                 }
             }
@@ -232,7 +235,10 @@ namespace RibbonDemo
             if (recorder != null)
             {
                 recorder.StopRec();
-                recorder = null;
+                lock (data_content)
+                {
+                    recorder = null;
+                }
             }
             if (wsocket_voice != null && wsocket_voice.ReadyState == WebSocketState.Open)
             {

@@ -54,8 +54,9 @@ namespace Tests
                 app.Click("结束录音", voice);
                 app.Until(() => voice.Controls.Find("label_waiting", true)[0].Text == "再次录音请关闭窗口重新打开");
 
+                //the audio left at stop is sent, and the results after the end marker are kept
                 string words = app.TextOf(voice, "textBox_result");
-                Assert.StartsWith("第1秒，峰值12000。第2秒，峰值12000。", words);
+                Assert.StartsWith("第1秒，峰值12000。第2秒，峰值12000。第3秒，峰值12000。", words);
                 string wav = voice.installfolder + "\\" + voice.savefolder + "\\" + voice.savefilename;
                 Assert.True(new FileInfo(wav).Length > 44 + 64000);
 
@@ -87,8 +88,26 @@ namespace Tests
         }
 
         [Fact]
-        public void BadTokenShowsServerMessageAndCloses()
+        public void LoadErrorsShowTheMessageAndClose()
         {
+            Env.LoginAs("voiceuser");
+            string homeurl = Config.homeurl;
+            Config.homeurl = "http://127.0.0.1:1";
+            try
+            {
+                using (var app = new App())
+                {
+                    app.Click("语音技术");
+                    app.Click("语音识别");
+                    Assert.NotEqual("", app.WaitMessage());
+                    app.Until(() => !Application.OpenForms.Cast<Form>().Any(f => f is fvoice && f.Visible));
+                }
+            }
+            finally
+            {
+                Config.homeurl = homeurl;
+            }
+
             Env.LoginAs("voiceuser");
             Env.Server.Secret = "another secret";
             try
