@@ -327,6 +327,10 @@ namespace RibbonDemo
                 DateTime ExitTime = DateTime.Now.AddSeconds(10);
                 while (wsocket_voice.ReadyState == WebSocketState.Open && ExitTime > DateTime.Now)
                     Application.DoEvents();
+                //断开时最后的结果可能还在另一线程上处理，稍等片刻
+                ExitTime = DateTime.Now.AddMilliseconds(500);
+                while (ExitTime > DateTime.Now)
+                    Application.DoEvents();
                 wsocket_voice.Close();
                 wsocket_voice = null;
             }
