@@ -90,35 +90,35 @@ namespace Tests
         [Fact]
         public void LoadErrorsShowTheMessageAndClose()
         {
-            Env.LoginAs("voiceuser");
-            string homeurl = Config.homeurl;
-            Config.homeurl = "http://127.0.0.1:1";
-            try
+            //opens the voice window, which shows a message and closes
+            Func<string> messageOnOpen = () =>
             {
+                Env.LoginAs("voiceuser");
                 using (var app = new App())
                 {
                     app.Click("语音技术");
                     app.Click("语音识别");
-                    Assert.NotEqual("", app.WaitMessage());
+                    string message = app.WaitMessage();
                     app.Until(() => !Application.OpenForms.Cast<Form>().Any(f => f is fvoice && f.Visible));
+                    return message;
                 }
+            };
+
+            string homeurl = Config.homeurl;
+            Config.homeurl = "http://127.0.0.1:1";
+            try
+            {
+                Assert.NotEqual("", messageOnOpen());
             }
             finally
             {
                 Config.homeurl = homeurl;
             }
 
-            Env.LoginAs("voiceuser");
             Env.Server.Secret = "another secret";
             try
             {
-                using (var app = new App())
-                {
-                    app.Click("语音技术");
-                    app.Click("语音识别");
-                    Assert.Equal("登录已失效，请重新登录", app.WaitMessage());
-                    app.Until(() => !Application.OpenForms.Cast<Form>().Any(f => f is fvoice && f.Visible));
-                }
+                Assert.Equal("登录已失效，请重新登录", messageOnOpen());
             }
             finally
             {

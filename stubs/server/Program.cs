@@ -317,37 +317,46 @@ namespace ToolboxServer
 
         protected override void OnMessage(MessageEventArgs e)
         {
-            //the end marker: a result for the last, partial second, then the service closes
-            byte[] audio = e.IsBinary ? e.RawData : new byte[0];
-            for (int offset = 0; offset < audio.Length || (!e.IsBinary && filled > 0); )
-            {
-                int n = Math.Min(second.Length - filled, audio.Length - offset);
-                Buffer.BlockCopy(audio, offset, second, filled, n);
-                filled += n;
-                offset += n;
-                if (filled < second.Length && e.IsBinary)
-                {
-                    continue;
-                }
-                int peak = 0;
-                for (int i = 0; i + 1 < filled; i += 2)
-                {
-                    peak = Math.Max(peak, Math.Abs((int)BitConverter.ToInt16(second, i)));
-                }
-                filled = 0;
-                seconds++;
-                JArray ws = new JArray();
-                foreach (string w in new[] { "第" + seconds + "秒，", "峰值" + peak + "。" })
-                {
-                    ws.Add(new JObject { ["cw"] = new JArray { new JObject { ["w"] = w, ["wp"] = "n" } } });
-                }
-                JObject data = new JObject { ["cn"] = new JObject { ["st"] = new JObject { ["rt"] = new JArray { new JObject { ["ws"] = ws } }, ["type"] = "0" } } };
-                Send(new JObject { ["action"] = "result", ["data"] = data.ToString(Formatting.None) }.ToString(Formatting.None));
-            }
             if (!e.IsBinary)
             {
+                //the end marker: a result for the last, partial second, then the service closes
+                if (filled > 0)
+                {
+                    SendResult();
+                }
                 Context.WebSocket.Close();
+                return;
             }
+            for (int offset = 0; offset < e.RawData.Length; )
+            {
+                int n = Math.Min(second.Length - filled, e.RawData.Length - offset);
+                Buffer.BlockCopy(e.RawData, offset, second, filled, n);
+                filled += n;
+                offset += n;
+                if (filled == second.Length)
+                {
+                    SendResult();
+                }
+            }
+        }
+
+        /// <summary>The result for the audio received since the last one.</summary>
+        private void SendResult()
+        {
+            int peak = 0;
+            for (int i = 0; i + 1 < filled; i += 2)
+            {
+                peak = Math.Max(peak, Math.Abs((int)BitConverter.ToInt16(second, i)));
+            }
+            filled = 0;
+            seconds++;
+            JArray ws = new JArray();
+            foreach (string w in new[] { "第" + seconds + "秒，", "峰值" + peak + "。" })
+            {
+                ws.Add(new JObject { ["cw"] = new JArray { new JObject { ["w"] = w, ["wp"] = "n" } } });
+            }
+            JObject data = new JObject { ["cn"] = new JObject { ["st"] = new JObject { ["rt"] = new JArray { new JObject { ["ws"] = ws } }, ["type"] = "0" } } };
+            Send(new JObject { ["action"] = "result", ["data"] = data.ToString(Formatting.None) }.ToString(Formatting.None));
         }
     }
 }
