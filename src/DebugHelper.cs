@@ -7,12 +7,12 @@ namespace RibbonDemo
         /// <summary>
         /// 输出调试信息到日志
         /// </summary>
-        /// <param name="apiurl"></param>
+        /// <param name="msg"></param>
         /// <param name="filepath"></param>
-        public static void outputmsg(string apiurl,string filepath)
+        public static void outputmsg(string msg,string filepath)
         {
             StreamWriter sw = new StreamWriter(filepath, true);
-            sw.Write(apiurl);
+            sw.Write(msg);
             sw.Close();
         }
     }

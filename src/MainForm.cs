@@ -139,9 +139,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=jsontoarr";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "JSON转成数组";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "JSON转成数组";
+            f_hudong.ShowDialog();
 		}
 
 		//地图经纬度
@@ -156,9 +156,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=mapposit";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "地图经纬度坐标";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "地图经纬度坐标";
+            f_hudong.ShowDialog();
 		}
 		
 		//人民币大小写
@@ -173,9 +173,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=renminb";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "人民币金额大写";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "人民币金额大写";
+            f_hudong.ShowDialog();
 		}
 		
 		//随机密码生成
@@ -190,9 +190,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=randpass";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "随机密码生成";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "随机密码生成";
+            f_hudong.ShowDialog();
 		}
 		
 		//语音合成
@@ -207,9 +207,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=baidutts";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "语音合成";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "语音合成";
+            f_hudong.ShowDialog();
 		}
 		
 		//语音识别
@@ -222,8 +222,8 @@ namespace RibbonDemo
                 return;
             }
 			
-            fvoice  f_backclass = new fvoice();
-            f_backclass.ShowDialog();
+            fvoice  f_hudong = new fvoice();
+            f_hudong.ShowDialog();
 		}
 		
         //文字翻译
@@ -238,9 +238,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=baidufanyi";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "文字翻译";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "文字翻译";
+            f_hudong.ShowDialog();
 		}
 		
         //文字识别
@@ -255,9 +255,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=baiduocr";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "文字识别";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "文字识别";
+            f_hudong.ShowDialog();
 		}
 		
 		//日期加减
@@ -272,9 +272,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=timeplus";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "日期加减法";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "日期加减法";
+            f_hudong.ShowDialog();
 		}
 		
 		//unix时间戳
@@ -289,9 +289,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=timestamp";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "Unix时间戳";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "Unix时间戳";
+            f_hudong.ShowDialog();
 		}
 		
 		//汉字转拼音
@@ -306,9 +306,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=hanziabc";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "汉字转拼音";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "汉字转拼音";
+            f_hudong.ShowDialog();
 		}
 
 		//大小写转换
@@ -323,9 +323,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=strupper";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "大小写转换";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "大小写转换";
+            f_hudong.ShowDialog();
 		}
 
 		//字符串长度
@@ -340,9 +340,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=strleng";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "字符串长度";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "字符串长度";
+            f_hudong.ShowDialog();
 		}
 
 		//base64加密
@@ -357,9 +357,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=base64enc";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "Base64编码";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "Base64编码";
+            f_hudong.ShowDialog();
 		}
 		
 		//url编码
@@ -374,9 +374,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=urlenc";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "URL编码";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "URL编码";
+            f_hudong.ShowDialog();
 		}
 
 		//加密
@@ -391,9 +391,9 @@ namespace RibbonDemo
 			var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=md5enc";
             
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "Md5加密";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "Md5加密";
+            f_hudong.ShowDialog();
 		}
 
 		//个人资料
@@ -496,8 +496,8 @@ namespace RibbonDemo
 		}
         private void show_upgrade_box()
         {
-            fupdate f_about = new fupdate();
-            f_about.ShowDialog();
+            fupdate f_update = new fupdate();
+            f_update.ShowDialog();
         }
 		private void show_exitall_box()
 		{
@@ -514,9 +514,9 @@ namespace RibbonDemo
             }
             var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=personhome";
-            fhudong f_backclass = new fhudong(url);
-            f_backclass.Text = "个人中心";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "个人中心";
+            f_hudong.ShowDialog();
 		}
 		private void show_money_home()
 		{
@@ -530,9 +530,9 @@ namespace RibbonDemo
             var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=moneyhome";
             
-            fhudong f_backclass = new fhudong (url);
-            f_backclass.Text = "财务中心";
-            f_backclass.ShowDialog();
+            fhudong f_hudong = new fhudong (url);
+            f_hudong.Text = "财务中心";
+            f_hudong.ShowDialog();
 		}
 
 		public void  login_success ()

@@ -256,9 +256,9 @@ namespace RibbonDemo
             //弹窗显示链接
             var token = Md5Helper.EncryptWithMD5(UserObject.username + Config.apisecret);
             var url = Config.homeurl + "/winapi/autologin/index?username=" + UserObject.username + "&token=" + token + "&hudong=voicehistory"; 
-            fhudong form_edit = new fhudong(url);
-            form_edit.Text = "语音识别-历史记录";
-            form_edit.ShowDialog();
+            fhudong f_hudong = new fhudong(url);
+            f_hudong.Text = "语音识别-历史记录";
+            f_hudong.ShowDialog();
         }
         public void Delay(int Millisecond)
         {
