@@ -23,7 +23,6 @@ namespace RibbonDemo
             Byte[] byIV = System.Text.ASCIIEncoding.ASCII.GetBytes(KEY_64);
 
             DESCryptoServiceProvider cryptoProvider = new DESCryptoServiceProvider();
-            int i = cryptoProvider.KeySize;
             MemoryStream ms = new MemoryStream();
             CryptoStream cst = new CryptoStream(ms, cryptoProvider.CreateEncryptor(byKey, byIV), CryptoStreamMode.Write);
 

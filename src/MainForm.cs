@@ -118,7 +118,7 @@ namespace RibbonDemo
 			CefRuntime.Load();
 			var mainArgs = new CefMainArgs(new string[]{});
 			var app = new CefWebApp   ();
-			var exitCode = CefRuntime.ExecuteProcess(mainArgs, app, IntPtr.Zero);
+			CefRuntime.ExecuteProcess(mainArgs, app, IntPtr.Zero);
 		    var settings = new CefSettings {   
                 SingleProcess = true, 
                 MultiThreadedMessageLoop = true, 

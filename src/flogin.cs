@@ -92,8 +92,7 @@ namespace RibbonDemo
             // Set the WebSocket events.
             wsocket_login.OnMessage += (sender, e) =>
             {
-                string mydata = e.Data;
-                JObject receivemsg = (JObject)JsonConvert.DeserializeObject(mydata);
+                JObject receivemsg = (JObject)JsonConvert.DeserializeObject(e.Data);
                 //ping消息
                 if (receivemsg["type"].ToString() == "ping")
                 {

@@ -61,7 +61,7 @@ namespace RibbonDemo
                 return;
             }
 
-            if (((Convert.ToDouble(Config.vercode)) >= (Convert.ToDouble(jsondata["vercode"]))))
+            if (Config.vercode >= Convert.ToDouble(jsondata["vercode"]))
             {
                 MessageBox.Show("已经是最新版本");
             }

@@ -207,8 +207,7 @@ namespace RibbonDemo
             //websocket 收到服务端信息处理
             wsocket_voice.OnMessage += (sender, e) =>
             {
-                string recvstr = e.Data;
-                JObject jsondataRecv = (JObject)JsonConvert.DeserializeObject(recvstr);
+                JObject jsondataRecv = (JObject)JsonConvert.DeserializeObject(e.Data);
                 if (jsondataRecv["action"].ToString() == "started")
                 {//握手成功
                     try
