@@ -77,7 +77,14 @@ namespace Tests
                 {
                     main = new MainForm();
                     main.Shown += (o, e) => shown.Set();
-                    Application.Run(main);
+                    //Application.Run(main) as a loop that ends when the window has gone: after modal
+                    //dialogs, Mono's run loop at times misses the close of its main window and runs on
+                    main.Show();
+                    while (!main.IsDisposed)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(5);
+                    }
                 }
                 finally
                 {

@@ -51,6 +51,8 @@ namespace Tests
                 app.Click("开始录音", voice);
                 app.Until(() => voice.Controls.Find("textBox_result", true)[0].Text.Contains("第2秒"), 20000);
                 Assert.Equal("初始化完成，请对着麦克风讲话。", app.TextOf(voice, "label_waiting"));
+                //more than two seconds recorded, so the third second has begun when recording stops
+                app.Until(() => voice.recorder.waveBuffer.Length > 64000);
                 app.Click("结束录音", voice);
                 app.Until(() => voice.Controls.Find("label_waiting", true)[0].Text == "再次录音请关闭窗口重新打开");
 
