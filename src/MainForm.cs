@@ -222,8 +222,8 @@ namespace RibbonDemo
                 return;
             }
 			
-            fvoice  f_hudong = new fvoice();
-            f_hudong.ShowDialog();
+            fvoice  f_voice = new fvoice();
+            f_voice.ShowDialog();
 		}
 		
         //文字翻译

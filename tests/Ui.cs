@@ -40,7 +40,7 @@ namespace Tests
     }
 
     /// <summary>
-    /// The main window on its own UI thread, as Program.Main runs it, driven as a user would:
+    /// The main window on the tests' UI thread, pumped as Application.Run would, driven as a user would:
     /// clicks on the shown buttons, reading and closing the windows they open.
     /// </summary>
     public sealed class App : IDisposable
